@@ -8,10 +8,10 @@ namespace FlasherLogger.FlasherLoggerTypes
   public class ExceptionLog : ILogger
     {
         /// <summary>
-        /// Lock is per instance, so only writes through this object are serialised; each factory
-        /// call creates a new one.
+        /// Lock is FileLog's static one, so writes through every FileLog and ExceptionLog are
+        /// serialised, though each factory call creates a new logger.
         /// </summary>
-        protected readonly object lockObj = new object();
+        protected static readonly object lockObj = FileLog.lockObj;
 
         public void RecordLog(LogLevel logLevel, string ex, string logPath)
         {

@@ -7,7 +7,7 @@ namespace FlasherLogger.FlasherLoggerTypes
 {
     public class FileLog : ILogger
     {
-        protected readonly object lockObj = new object();
+        protected internal static readonly object lockObj = new object();
 
         public void RecordLog(LogLevel logLevel, string logMsg,string logPath)
         {

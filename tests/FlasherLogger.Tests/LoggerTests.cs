@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text.RegularExpressions;
+using System.Threading;
 using FlasherLogger.AbstractFlasher;
 using FlasherLogger.FactoryFlasher;
 using FlasherLogger.FlasherEnums;
@@ -22,6 +23,14 @@ namespace FlasherLogger.Tests
         private static string NewLogPath()
         {
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".log");
+        }
+
+        private void RecordEntries(LogTypes logTypes, string logPath)
+        {
+            for (int i = 0; i < 1000; i++)
+            {
+                factory.GetLogType(logTypes).RecordLog(LogLevel.Info, "entry", logPath);
+            }
         }
 
         [Fact]
@@ -50,6 +59,24 @@ namespace FlasherLogger.Tests
                 logger.RecordLog(LogLevel.Info, "first", logPath);
                 logger.RecordLog(LogLevel.Fail, "second", logPath);
                 Assert.Matches("^" + Entry("first", LogLevel.Info) + Entry("second", LogLevel.Fail) + "\\z", File.ReadAllText(logPath));
+            }
+            finally
+            {
+                File.Delete(logPath);
+            }
+        }
+
+        [Fact]
+        public void SeparateLoggersWritingOnePathConcurrentlyLoseNoEntry()
+        {
+            string logPath = NewLogPath();
+            try
+            {
+                Thread thread = new Thread(() => RecordEntries(LogTypes.ExceptionLog, logPath));
+                thread.Start();
+                RecordEntries(LogTypes.FileLog, logPath);
+                thread.Join();
+                Assert.Equal(2000, Regex.Matches(File.ReadAllText(logPath), "^" + Entry("entry", LogLevel.Info), RegexOptions.Multiline).Count);
             }
             finally
             {
